@@ -1,0 +1,17 @@
+/*
+ * Code-behind for a page whose XAML builds the layout and binds AboutViewModel.
+ */
+using BrareDex.ViewModels;
+using Xamarin.Forms;
+
+namespace BrareDex.Views
+{
+    public partial class AboutPage : ContentPage
+    {
+        public AboutPage()
+        {
+            // Builds the page's controls from its XAML markup.
+            InitializeComponent();
+        }
+    }
+}
