@@ -1,0 +1,8 @@
+namespace BrareDex.Models
+{
+    public class Item
+    {
+        public string Text { get; set; }
+        public string Description { get; set; }
+    }
+}
