@@ -1,7 +1,6 @@
 /*
  * Code-behind for a page whose XAML builds the layout and binds AboutViewModel.
  */
-using BrareDex.ViewModels;
 using Xamarin.Forms;
 
 namespace BrareDex.Views
