@@ -26,13 +26,13 @@ namespace GlobalsApp
 				var configXmlRootNode = configXmlDoc.FirstChild.NextSibling;
 				backgroundColor = configXmlRootNode.Attributes["backgroundColor"].Value;
 				homeUrl = configXmlRootNode.Attributes["homeUrl"].Value;
-				string s = configXmlRootNode.Attributes["forceDownloadWildcards"].Value;
+				string wildcards = configXmlRootNode.Attributes["forceDownloadWildcards"].Value;
 				// A blank or whitespace-only pattern list still builds a matcher, so callers check
 				// this flag first.
-				HasForceDownloadWildcards = s.Trim() != "";
+				HasForceDownloadWildcards = wildcards.Trim() != "";
 				ForceDownloadWildcards =
 					new BrareDex.Tools.WildcardRegEx(
-						s,
+						wildcards,
 						System.Text.RegularExpressions.RegexOptions.IgnoreCase
 						| System.Text.RegularExpressions.RegexOptions.CultureInvariant);
 			}
